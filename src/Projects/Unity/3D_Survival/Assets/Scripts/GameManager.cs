@@ -41,7 +41,7 @@ public class GameManager : MonoBehaviour
         isGameover_ = true;
         GameOverText_.SetActive(true);
 
-        // 랜드마크 10.5.2 전역변수 '최상위 점수' 기록 기능 추가
+        // 최상위 점수 기록
         float BestTime = PlayerPrefs.GetFloat("BestTime");
         if (SurviveTime_ > BestTime)
         {
