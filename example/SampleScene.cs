@@ -1,4 +1,4 @@
-// Does Unity's part: builds the scene, plays a frame a line of input.
+// Does Unity's part: builds the scene, plays a frame for each line of input.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -1,4 +1,4 @@
-// The tests: one a job, through SampleScene.
+// Tests of the game's jobs, played in SampleScene.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
